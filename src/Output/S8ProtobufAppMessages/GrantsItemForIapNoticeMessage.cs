@@ -1,0 +1,44 @@
+using System;
+using ProtoBuf;
+using Belsavel.Core.Protobuf;
+using Belsavel.DisplayNotice;
+
+namespace Belsavel.Game.DisplayNotice
+{
+	[Serializable]
+	[ProtoContract]
+	public class GrantsItemForIapNoticeMessage : ProtobufMessage, INoticeMessage
+	{
+		[ProtoMember(1)]
+		public DisplayNoticeMessage displayNotice;
+
+		[ProtoMember(2)]
+		public int displayItemId;
+
+		[ProtoMember(3)]
+		public string headerText;
+
+		[ProtoMember(4)]
+		public string bodyText;
+
+		public GrantsItemForIapNoticeMessage()
+		{
+		}
+
+		public DisplayNoticeMessage DisplayNotice 
+		{
+			get 
+			{
+				return displayNotice;
+			}
+		}
+
+		public string ControllerNamespaceAndClassName
+		{
+			get
+			{
+				return "Belsavel.Game.GrantsItemForIapViewController";
+			}
+		}
+	}
+}

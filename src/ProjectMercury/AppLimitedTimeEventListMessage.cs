@@ -1,0 +1,14 @@
+using System;
+
+using ProtoBuf;
+
+using Belsavel.Core.Protobuf;
+
+namespace Belsavel.Game.LimitedTimeEvents
+{
+	[ProtoContractTemplate]
+	[Serializable]
+	public class AppLimitedTimeEventListMessage : ProtobufList<SpecialWorldEventMessage>
+	{
+	}
+}
