@@ -1,0 +1,19 @@
+// The game core's messages of this namespace that the client files use; the core is not here, so a
+// message whose fields no file uses is an empty stand-in that round-trips as present and carries nothing.
+using ProtoBuf;
+using Belsavel.Core.Protobuf;
+
+namespace Belsavel.Core.GameContext
+{
+    public interface IUserInfoMessage
+    {
+        UserInfoMessage UserInfo { get; }
+    }
+}
+namespace Belsavel.Core.GameContext
+{
+    [ProtoContract]
+    public class UserInfoMessage : ProtobufMessage
+    {
+    }
+}

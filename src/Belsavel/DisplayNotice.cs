@@ -1,0 +1,20 @@
+// The game core's messages of this namespace that the client files use; the core is not here, so a
+// message whose fields no file uses is an empty stand-in that round-trips as present and carries nothing.
+using ProtoBuf;
+using Belsavel.Core.Protobuf;
+
+namespace Belsavel.DisplayNotice
+{
+    public interface INoticeMessage
+    {
+        DisplayNoticeMessage DisplayNotice { get; }
+        string ControllerNamespaceAndClassName { get; }
+    }
+}
+namespace Belsavel.DisplayNotice
+{
+    [ProtoContract]
+    public class DisplayNoticeMessage : ProtobufMessage
+    {
+    }
+}
