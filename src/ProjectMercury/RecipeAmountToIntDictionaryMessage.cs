@@ -41,7 +41,7 @@ namespace Belsavel.Game
             data.CopyTo(out keys, out values);
         }
 
-        public void BeforeProtbufSerialize()
+        public void BeforeProtobufSerialize()
         {
             List<RecipeAmountMessage> zeroKeys = new List<RecipeAmountMessage>();
             foreach (var item in data) {
