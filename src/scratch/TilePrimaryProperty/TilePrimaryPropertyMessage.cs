@@ -101,5 +101,44 @@ namespace Belsavel.Game
                 spreadablePlus = new TilePrimaryPropertySpreadablePlusMessage(other.spreadablePlus);
             }
 		}
+
+        public override bool Equals(object obj)
+        {
+            if (obj == null) return false;
+            TilePrimaryPropertyMessage o = obj as TilePrimaryPropertyMessage;
+            if ((object)o == null) return false;
+            if (type != o.type) return false;
+            if (!Equals(colored, o.colored)) return false;
+            if (!Equals(special, o.special)) return false;
+            if (!Equals(breakable, o.breakable)) return false;
+            if (!Equals(chargeable, o.chargeable)) return false;
+            if (!Equals(pinata, o.pinata)) return false;
+            if (!Equals(splitter, o.splitter)) return false;
+            if (!Equals(spreadable, o.spreadable)) return false;
+            if (!Equals(control, o.control)) return false;
+            if (!Equals(burrow, o.burrow)) return false;
+            if (!Equals(spreadablePlus, o.spreadablePlus)) return false;
+            if ((dropIngredient == null) != (o.dropIngredient == null)) return false;
+            if (dropIngredient != null && dropIngredient.type != o.dropIngredient.type) return false;
+            return true;
+        }
+
+        public override int GetHashCode()
+        {
+            int hash = 0;
+            hash = (hash * 397) ^ type;
+            hash = (hash * 397) ^ (colored != null ? colored.GetHashCode() : 0);
+            hash = (hash * 397) ^ (special != null ? special.GetHashCode() : 0);
+            hash = (hash * 397) ^ (breakable != null ? breakable.GetHashCode() : 0);
+            hash = (hash * 397) ^ (chargeable != null ? chargeable.GetHashCode() : 0);
+            hash = (hash * 397) ^ (pinata != null ? pinata.GetHashCode() : 0);
+            hash = (hash * 397) ^ (splitter != null ? splitter.GetHashCode() : 0);
+            hash = (hash * 397) ^ (spreadable != null ? spreadable.GetHashCode() : 0);
+            hash = (hash * 397) ^ (control != null ? control.GetHashCode() : 0);
+            hash = (hash * 397) ^ (burrow != null ? burrow.GetHashCode() : 0);
+            hash = (hash * 397) ^ (spreadablePlus != null ? spreadablePlus.GetHashCode() : 0);
+            hash = (hash * 397) ^ (dropIngredient != null ? dropIngredient.type : 0);
+            return hash;
+        }
 	}
 }

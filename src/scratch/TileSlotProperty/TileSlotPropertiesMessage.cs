@@ -2,6 +2,7 @@ namespace Belsavel.Game
 {
 	using System;
 	using System.Collections.Generic;
+	using System.Linq;
 	using ProtoBuf;
 	using Belsavel.Core.Protobuf;
 	
@@ -57,6 +58,35 @@ namespace Belsavel.Game
             {
                 chain = new TileSlotPropertyChainMessage(other.chain);
             }
+        }
+
+        public override bool Equals(object obj)
+        {
+            if (obj == null) return false;
+            TileSlotPropertiesMessage o = obj as TileSlotPropertiesMessage;
+            if ((object)o == null) return false;
+            if (!types.SequenceEqual(o.types)) return false;
+            if (!Equals(glass, o.glass)) return false;
+            if (!Equals(trapped, o.trapped)) return false;
+            if (!Equals(wallRight, o.wallRight)) return false;
+            if (!Equals(wallTop, o.wallTop)) return false;
+            if (!Equals(chain, o.chain)) return false;
+            return true;
+        }
+
+        public override int GetHashCode()
+        {
+            int hash = 0;
+            foreach (int t in types)
+            {
+                hash = (hash * 397) ^ t;
+            }
+            hash = (hash * 397) ^ (glass != null ? glass.GetHashCode() : 0);
+            hash = (hash * 397) ^ (trapped != null ? trapped.GetHashCode() : 0);
+            hash = (hash * 397) ^ (wallRight != null ? wallRight.GetHashCode() : 0);
+            hash = (hash * 397) ^ (wallTop != null ? wallTop.GetHashCode() : 0);
+            hash = (hash * 397) ^ (chain != null ? chain.GetHashCode() : 0);
+            return hash;
         }
 	}
 }
