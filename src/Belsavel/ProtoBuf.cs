@@ -1,5 +1,4 @@
 using System;
-using Belsavel.Core.Protobuf;
 using ProtoBuf.Meta;
 
 namespace ProtoBuf
