@@ -72,6 +72,8 @@ namespace Belsavel.Game.Tests
             Assert.Equal(4, Assert.Single(read.chainLocks).count);
             Assert.Equal(6, read.splitterAttributes.maxPotentialPieces);
             Assert.Equal(0.5f, Assert.Single(read.tileAttributes.data).Value.fallProbability);
+            // A trapped count of 0 is written too, not read back as the constructor's 1
+            Assert.Equal(0, Wire.RoundTrip(new TileSlotPropertyTrappedMessage { count = 0 }).count);
         }
 
         [Fact]

@@ -8,7 +8,7 @@ namespace Belsavel.Game
 	[ProtoContract]
 	public class TileSlotPropertyTrappedMessage : ProtobufMessage
 	{
-		[ProtoMember(1)]
+		[ProtoMember(1, IsRequired = true)]
 		public int count;
 		
 		public TileSlotPropertyTrappedMessage()
