@@ -1,8 +1,3 @@
-using ProtoBuf;
-
-
-
-
 namespace Belsavel.Game
 {
     public enum TilePrimaryPropertyType

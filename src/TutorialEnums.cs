@@ -1,8 +1,3 @@
-using ProtoBuf;
-
-using Belsavel.Puzzle;
-
-
 namespace Belsavel.Game
 {
     #region Tutorial Enums
