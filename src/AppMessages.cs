@@ -856,7 +856,7 @@ namespace Belsavel.Game
                 hash = (hash * 397) ^ x;
                 hash = (hash * 397) ^ y;
                 hash = (hash * 397) ^ region;
-                hash = (hash * 397) ^ Convert.ToInt32(color);
+                hash = (hash * 397) ^ color;
                 hash = (hash * 397) ^ count;
                 // ReSharper restore NonReadonlyMemberInGetHashCode
                 return hash;

@@ -69,11 +69,11 @@ namespace Belsavel.Game
 		public override int GetHashCode()
 		{
 			int result = 0;
-			result = result * 397 ^ Convert.ToInt32(tilePrimaryPropertyType);
-			result = result * 397 ^ Convert.ToInt32(tileColor);
-			result = result * 397 ^ Convert.ToInt32(dropIngredientType);
-			result = result * 397 ^ Convert.ToInt32(glassType);
-			result = result * 397 ^ Convert.ToInt32(tileSlotPropertyType);
+			result = result * 397 ^ tilePrimaryPropertyType;
+			result = result * 397 ^ tileColor;
+			result = result * 397 ^ dropIngredientType;
+			result = result * 397 ^ glassType;
+			result = result * 397 ^ tileSlotPropertyType;
 			return result;
 		}
 	}

@@ -31,7 +31,7 @@ namespace Belsavel.Game
         public override int GetHashCode()
         {
             int hash = 0;
-            hash = (hash * 397) ^ Convert.ToInt32(color);
+            hash = (hash * 397) ^ color;
             return hash;
         }
 	}

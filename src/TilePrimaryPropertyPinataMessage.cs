@@ -1,6 +1,5 @@
 namespace Belsavel.Game
 {
-	using System;
 	using ProtoBuf;
 	using Belsavel.Core.Protobuf;
 	
@@ -35,7 +34,7 @@ namespace Belsavel.Game
         {
             int hash = 0;
             hash = (hash * 397) ^ stage;
-            hash = (hash * 397) ^ Convert.ToInt32(color);
+            hash = (hash * 397) ^ color;
             return hash;
         }
 	}

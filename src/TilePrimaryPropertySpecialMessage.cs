@@ -38,8 +38,8 @@ namespace Belsavel.Game
         public override int GetHashCode()
         {
             int hash = 0;
-            hash = (hash * 397) ^ Convert.ToInt32(tileColor);
-            hash = (hash * 397) ^ Convert.ToInt32(specialType);
+            hash = (hash * 397) ^ tileColor;
+            hash = (hash * 397) ^ specialType;
             return hash;
         }
 	}

@@ -37,7 +37,7 @@ namespace Belsavel.Game
         public override int GetHashCode()
         {
             int hash = 0;
-            hash = (hash * 397) ^ Convert.ToInt32(type);
+            hash = (hash * 397) ^ type;
             hash = (hash * 397) ^ Convert.ToInt32(permanent);
             hash = (hash * 397) ^ count;
             return hash;
