@@ -452,7 +452,7 @@ namespace Belsavel.Game
         public override bool Equals(object obj)
         {
             // If parameter is null return false.
-            if ((Object)obj == null) return false;
+            if (obj == null) return false;
             // If parameter cannot be cast to AppTileMessage return false.
             AppTileMessage tile = obj as AppTileMessage;
             if ((Object)tile == null) return false;
@@ -511,7 +511,7 @@ namespace Belsavel.Game
         public override bool Equals(object obj)
         {
             // If parameter is null return false.
-            if ((Object)obj == null) return false;
+            if (obj == null) return false;
             // If parameter cannot be cast to AppTileSlotMessage return false.
             AppTileSlotMessage tile = obj as AppTileSlotMessage;
             if ((Object)tile == null) return false;
@@ -832,7 +832,7 @@ namespace Belsavel.Game
         public override bool Equals(object obj)
         {
             // If parameter is null return false.
-            if ((Object)obj == null) return false;
+            if (obj == null) return false;
             // If parameter cannot be cast to ChainLockMessage return false.
             ChainLockMessage chain = obj as ChainLockMessage;
             if ((Object)chain == null) return false;
