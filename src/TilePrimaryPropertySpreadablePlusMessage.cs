@@ -37,8 +37,7 @@ namespace Belsavel.Game
 
         public string BossTossImage()
         {
-            string name = String.Format("spreadable_plus{0}_texture.png", layer);
-            return name;
+            return String.Format("spreadable_plus{0}_texture.png", layer);
         }
 	}
 }
