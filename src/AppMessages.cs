@@ -513,17 +513,17 @@ namespace Belsavel.Game
             // If parameter is null return false.
             if (obj == null) return false;
             // If parameter cannot be cast to AppTileSlotMessage return false.
-            AppTileSlotMessage tile = obj as AppTileSlotMessage;
-            if ((Object)tile == null) return false;
+            AppTileSlotMessage slot = obj as AppTileSlotMessage;
+            if ((Object)slot == null) return false;
             
             // Return true if the fields match:
-            if (!tileSlot.Equals(tile.tileSlot)) return false;
-            if (type != tile.type) return false;
-            if (dontFill != tile.dontFill) return false;
-            if (!properties.Equals(tile.properties)) return false;
-            if (noBossToss != tile.noBossToss) return false;
-            if (deprioritizeFirework != tile.deprioritizeFirework) return false;
-            if (noSplitter != tile.noSplitter) return false;
+            if (!tileSlot.Equals(slot.tileSlot)) return false;
+            if (type != slot.type) return false;
+            if (dontFill != slot.dontFill) return false;
+            if (!properties.Equals(slot.properties)) return false;
+            if (noBossToss != slot.noBossToss) return false;
+            if (deprioritizeFirework != slot.deprioritizeFirework) return false;
+            if (noSplitter != slot.noSplitter) return false;
 
             return true;
         }
